@@ -1,0 +1,39 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+
+namespace Converters.ToStringFormat
+{
+    [ValueConversion(typeof(long?), typeof(string))]
+    public class FileSizeConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            // Convert.ToInt64 turns null into 0, so a missing size shows as "0".
+            var val = new long?(System.Convert.ToInt64(value));
+            if (!val.HasValue)
+                return "";
+
+            if (val.Value == 0L)
+                return "0";
+
+            // Units step by 1024 and are rounded to one decimal, half away from zero. For example,
+            // 1536 bytes gives 1.5 Kb and 3145728 gives 3 Mb.
+            double val1 = val.Value / 1024.0;
+            if (val1 < 1024.0)
+                return (val1 >= 0.1) ? Math.Round(val1, 1, MidpointRounding.AwayFromZero) + " Kb" : "0,1 Kb";
+
+            double val2 = val1 / 1024.0;
+            if (val2 < 1024.0)
+                return Math.Round(val2, 1, MidpointRounding.AwayFromZero) + " Mb";
+
+            double val3 = val2 / 1024.0;
+            return Math.Round(val3, 1, MidpointRounding.AwayFromZero) + " Gb";
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}
