@@ -20,10 +20,9 @@ namespace Converters.ToBrush
         {
             int num;
             int compareTo;
-            object obj = value;
-            if ((obj != null) &&
+            if ((value != null) &&
                 (parameter != null) &&
-                int.TryParse(obj.ToString(), out num) &&
+                int.TryParse(value.ToString(), out num) &&
                 int.TryParse(parameter.ToString(), out compareTo) &&
                 (num >= compareTo))
                 return ColorIfTrue;
