@@ -19,16 +19,16 @@ namespace Converters.ToStringFormat
 
             // Units step by 1024 and are rounded to one decimal, half away from zero. For example,
             // 1536 bytes gives 1.5 Kb and 3145728 gives 3 Mb.
-            double val1 = val.Value / 1024.0;
-            if (val1 < 1024.0)
-                return (val1 >= 0.1) ? Math.Round(val1, 1, MidpointRounding.AwayFromZero) + " Kb" : "0,1 Kb";
+            double kilobytes = val.Value / 1024.0;
+            if (kilobytes < 1024.0)
+                return (kilobytes >= 0.1) ? Math.Round(kilobytes, 1, MidpointRounding.AwayFromZero) + " Kb" : "0,1 Kb";
 
-            double val2 = val1 / 1024.0;
-            if (val2 < 1024.0)
-                return Math.Round(val2, 1, MidpointRounding.AwayFromZero) + " Mb";
+            double megabytes = kilobytes / 1024.0;
+            if (megabytes < 1024.0)
+                return Math.Round(megabytes, 1, MidpointRounding.AwayFromZero) + " Mb";
 
-            double val3 = val2 / 1024.0;
-            return Math.Round(val3, 1, MidpointRounding.AwayFromZero) + " Gb";
+            double gigabytes = megabytes / 1024.0;
+            return Math.Round(gigabytes, 1, MidpointRounding.AwayFromZero) + " Gb";
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
