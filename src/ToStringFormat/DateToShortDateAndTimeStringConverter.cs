@@ -18,17 +18,7 @@ namespace Converters.ToStringFormat
         {
             // Returns the incoming value cast as a nullable DateTime. The displayed string is not
             // parsed, so the source must already receive a DateTime or null.
-            DateTime? nullable;
-            if (value == null)
-            {
-                nullable = new DateTime?();
-            }
-            else
-            {
-                nullable = (DateTime?)value;
-            }
-
-            return nullable;
+            return (DateTime?)value;
         }
     }
 }

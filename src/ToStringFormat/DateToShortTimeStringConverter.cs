@@ -17,17 +17,7 @@ namespace Converters.ToStringFormat
         {
             // Returns the incoming value cast as a nullable DateTime. The displayed string is not
             // parsed back.
-            DateTime? nullable;
-            if (value == null)
-            {
-                nullable = new DateTime?();
-            }
-            else
-            {
-                nullable = (DateTime?)value;
-            }
-
-            return nullable;
+            return (DateTime?)value;
         }
     }
 }
